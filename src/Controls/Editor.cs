@@ -1,0 +1,5 @@
+namespace EVTARIX.obvoDex.EVM
+{
+    public enum Editor { Grid, Hardware, Control, File };
+
+}

@@ -1,0 +1,5 @@
+namespace EVTARIX.obvoDex.EVM
+{
+    public enum LastReadOperation { Nothing, SingleRegister, AllRegisters, AllShownRegisters, BlockOfRegisters }
+
+}
