@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using EVTARIX.obvoDex.EVM;
 using Xunit;
 
 // Windows Forms under Mono: one control at a time
