@@ -112,7 +112,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
             Assert.Equal(0x09, registers.GetRegValue(2, false));
             Assert.Equal(1, registers.GetBitvalue(2, 3));
             Assert.Equal(0, registers.GetBitvalue(2, 2));
-            Assert.Equal(WhatHappened.RegisterValueEdited_ByControl, notified[1].State);
+            AssertNotified("Test RegisterValueEdited_ByHardware 2 0", "Test RegisterValueEdited_ByControl 2 0");
         }
 
         [Fact]
