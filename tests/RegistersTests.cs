@@ -49,7 +49,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J1_MapHoldsNamedRegistersAndIsSizedAndStyled()
+        public void MapHoldsNamedRegistersAndIsSizedAndStyled()
         {
             Assert.Equal(256, Grid.Rows.Count);
             Assert.Equal("Register 255", registers.GetRegName(255));
@@ -76,7 +76,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J2_RowsHideAndShow()
+        public void RowsHideAndShow()
         {
             registers.RowsHide(3, 5);
             Assert.False(registers.Get_isRowShown(4));
@@ -86,7 +86,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J3_SetRegValueShowsBitsMarksChangesAndNotifiesAsTheEditorSays()
+        public void SetRegValueShowsBitsMarksChangesAndNotifiesAsTheEditorSays()
         {
             registers.SetRegValue(7, 0x5A, Editor.Hardware);
             Assert.Equal(0x5A, registers.GetRegValue(7, false));
@@ -105,7 +105,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J4_SetBitValueRecomputesTheRegister()
+        public void SetBitValueRecomputesTheRegister()
         {
             registers.SetRegValue(2, 0x01, Editor.Hardware);
             registers.SetBitValue(2, 3, 1, Editor.Control);
@@ -116,7 +116,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J5_RegisterEnables()
+        public void RegisterEnables()
         {
             registers.SetRegReadEnabled(1, false);
             Assert.False(registers.GetRegReadEnabled(1));
@@ -134,7 +134,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J6_BitEnables()
+        public void BitEnables()
         {
             registers.SetBitReadEnabled(3, 2, false);
             registers.SetRegValue(3, 0xFF, Editor.Hardware);
@@ -149,7 +149,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J7_NamesAndTooltips()
+        public void NamesAndTooltips()
         {
             registers.SetRegName(4, "CTRL");
             registers.SetRegDescription(4, "Control register");
@@ -161,7 +161,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J8_HighLightAndRestore()
+        public void HighLightAndRestore()
         {
             registers.SetRegValue(5, 0x00, Editor.Hardware);
             registers.SetBitWriteEnabled(5, 0, false);
@@ -172,7 +172,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J9_ClickOnABitTogglesIt()
+        public void ClickOnABitTogglesIt()
         {
             registers.SetRegValue(6, 0x00, Editor.Hardware);
             notified.Clear();
@@ -189,7 +189,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J10_ClickOnWriteAndReadButtons()
+        public void ClickOnWriteAndReadButtons()
         {
             Click(8, ColumnWriteButton);
             Click(8, ColumnReadButton);
@@ -203,7 +203,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J11_HexEntryInDSetsTheBitsOrReverts()
+        public void HexEntryInDSetsTheBitsOrReverts()
         {
             registers.SetRegValue(9, 0x00, Editor.Hardware);
             registers.SetBitWriteEnabled(9, 7, false);
@@ -228,7 +228,7 @@ namespace EVTARIX.obvoDex.EVM.Tests
         }
 
         [Fact]
-        public void J12_HoverOverABit()
+        public void HoverOverABit()
         {
             Raise("OnCellMouseEnter", new DataGridViewCellEventArgs(ColumnBit0 - 5, 10));
             Raise("OnCellMouseLeave", new DataGridViewCellEventArgs(ColumnBit0 - 5, 10));
