@@ -315,13 +315,13 @@ namespace EVTARIX.obvoDex.EVM
             int VCurrent = (_RegStruct[RegAddress].ShadowValue >> BitPosition) & 0x01;
             if (VCurrent == BitValue)
             {
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.ForeColor = ColorFore_Normal;
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.SelectionForeColor = ColorFore_Normal;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.ForeColor = ColorFore_Normal;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.SelectionForeColor = ColorFore_Normal;
             }
             else
             {
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.ForeColor = ColorFore_ChangeFromOutside;
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.SelectionForeColor = ColorFore_ChangeFromOutside;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.ForeColor = ColorFore_ChangeFromOutside;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.SelectionForeColor = ColorFore_ChangeFromOutside;
             }
             // ------------------------------------------
 
@@ -329,7 +329,7 @@ namespace EVTARIX.obvoDex.EVM
             string PotentiallyNonNumericStringCharacter;
             for (int i = 0; i <= 7; i++)
             {
-                PotentiallyNonNumericStringCharacter = dataGridView1.Rows[RegAddress].Cells[9 - i].Value.ToString();
+                PotentiallyNonNumericStringCharacter = dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - i].Value.ToString();
                 
                 if (PotentiallyNonNumericStringCharacter == "-")
                 {
@@ -359,16 +359,16 @@ namespace EVTARIX.obvoDex.EVM
         {
             if (_RegStruct[RegAddress].Bit[BitPosition].WriteEnabled)
             {
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.BackColor = ColorBack_Normal;
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.SelectionBackColor = ColorBack_Normal;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.BackColor = ColorBack_Normal;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.SelectionBackColor = ColorBack_Normal;
             }
             else
             {
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.BackColor = ColorBack_WriteEnabledFalse;
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.SelectionBackColor = ColorBack_WriteEnabledFalse;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.BackColor = ColorBack_WriteEnabledFalse;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.SelectionBackColor = ColorBack_WriteEnabledFalse;
             }
 
-            if (dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Value.ToString() == "1")
+            if (dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Value.ToString() == "1")
                 return 1;
             else
                 return 0;
@@ -390,11 +390,11 @@ namespace EVTARIX.obvoDex.EVM
             _RegStruct[RegAddress].Bit[BitPosition].WriteEnabled = WriteEnabled;
             if (WriteEnabled)
             {
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.BackColor = ColorBack_Normal;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.BackColor = ColorBack_Normal;
             }
             else
             {
-                dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].Style.BackColor = ColorBack_WriteEnabledFalse;
+                dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Style.BackColor = ColorBack_WriteEnabledFalse;
             }
         }
 
@@ -427,12 +427,12 @@ namespace EVTARIX.obvoDex.EVM
 
         public void SetBitName(byte RegAddress, Byte BitPosition, string BitName)
         {
-            dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].ToolTipText = BitName;
+            dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].ToolTipText = BitName;
         }
 
         public string GetBitName(byte RegAddress, Byte BitPosition)
         {
-            return dataGridView1.Rows[RegAddress].Cells[9 - BitPosition].ToolTipText;
+            return dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].ToolTipText;
         }
         #endregion
 
