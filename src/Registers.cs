@@ -600,11 +600,6 @@ namespace EVTARIX.obvoDex.EVM
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {           
-            const int ColumnBit0 = 9;
-            const int ColumnRegisterValue = 10;
-            const int ColumnWriteButton = 11;
-            const int ColumnReadButton = 12;
-
             // Perform only for valid rows, headers not needed
             if (e.RowIndex >= 0)
             {
