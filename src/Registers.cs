@@ -199,7 +199,7 @@ namespace EVTARIX.obvoDex.EVM
             StatusObject NotifyObj = new StatusObject();
             NotifyObj.State            = (WhatHappened)_Editor;
             NotifyObj.RegisterNumber   = RegAddress;
-            NotifyObj.SenderName       = this.Name.ToString();
+            NotifyObj.SenderName       = this.Name;
             Notify(NotifyObj);
         }
 
@@ -224,7 +224,7 @@ namespace EVTARIX.obvoDex.EVM
             }
             try
             {
-                return (byte)byte.Parse(dataGridView1.Rows[RegAddress].Cells[ColumnRegisterValue].Value.ToString(), System.Globalization.NumberStyles.HexNumber);
+                return byte.Parse(dataGridView1.Rows[RegAddress].Cells[ColumnRegisterValue].Value.ToString(), System.Globalization.NumberStyles.HexNumber);
             }
             catch
             {
@@ -296,7 +296,7 @@ namespace EVTARIX.obvoDex.EVM
         public void SetBitValue(byte RegAddress, byte BitPosition, byte BitValue, Editor _Editor)
         {
             // get value: calculate new register content
-            dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Value = ((BitValue) & (0x01)).ToString();
+            dataGridView1.Rows[RegAddress].Cells[ColumnBit0 - BitPosition].Value = (BitValue & 0x01).ToString();
 
             int RegValue = 0;
             dataGridView1.Rows[RegAddress].Cells[ColumnRegisterValue].Value = RegValue.ToString("X2");
@@ -351,7 +351,7 @@ namespace EVTARIX.obvoDex.EVM
             StatusObject NotifyObj = new StatusObject();
             NotifyObj.State            = (WhatHappened)_Editor;
             NotifyObj.RegisterNumber   = RegAddress;
-            NotifyObj.SenderName       = this.Name.ToString();
+            NotifyObj.SenderName       = this.Name;
             Notify(NotifyObj);
         }
 
@@ -617,7 +617,7 @@ namespace EVTARIX.obvoDex.EVM
                     NotifyObj.State            = WhatHappened.WriteButtonClicked;
                     NotifyObj.BitPosition      = 0; 
                     NotifyObj.RegisterNumber   = (byte)e.RowIndex;
-                    NotifyObj.SenderName       = this.Name.ToString();
+                    NotifyObj.SenderName       = this.Name;
                     Notify(NotifyObj);
                 }
                 if (e.ColumnIndex == ColumnReadButton && dataGridView1.Rows[e.RowIndex].Cells[ColumnReadButton].Value == "R")
@@ -627,7 +627,7 @@ namespace EVTARIX.obvoDex.EVM
                     NotifyObj.State            = WhatHappened.ReadButtonClicked;
                     NotifyObj.BitPosition      = 0;
                     NotifyObj.RegisterNumber   = (byte)e.RowIndex;
-                    NotifyObj.SenderName       = this.Name.ToString();
+                    NotifyObj.SenderName       = this.Name;
                     Notify(NotifyObj);
                 }
                 #endregion
@@ -702,14 +702,14 @@ namespace EVTARIX.obvoDex.EVM
                     NotifyObj.State            = WhatHappened.BitClicked;
                     NotifyObj.BitPosition      = (byte)(ColumnBit0 - e.ColumnIndex);
                     NotifyObj.RegisterNumber   = (byte)e.RowIndex;
-                    NotifyObj.SenderName       = this.Name.ToString();
+                    NotifyObj.SenderName       = this.Name;
                     Notify(NotifyObj);
 
                     // Notify EditableRegisterShadow
                     NotifyObj = new StatusObject();
                     NotifyObj.State            = WhatHappened.RegisterValueEdited_ByGrid;
                     NotifyObj.RegisterNumber   = (byte)e.RowIndex;
-                    NotifyObj.SenderName       = this.Name.ToString();
+                    NotifyObj.SenderName       = this.Name;
                     Notify(NotifyObj);
                 }
             }
@@ -725,7 +725,7 @@ namespace EVTARIX.obvoDex.EVM
                 try
                 {
                     // If user has entered correct new value
-                    byte RegValue = (byte)byte.Parse(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), System.Globalization.NumberStyles.HexNumber);
+                    byte RegValue = byte.Parse(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), System.Globalization.NumberStyles.HexNumber);
                     dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = RegValue.ToString("X2");
 
                     for (int i = 0; i <= 7; i++)
@@ -742,7 +742,7 @@ namespace EVTARIX.obvoDex.EVM
                     NotifyObj.State            = WhatHappened.RegisterValueEdited_ByGrid;
                     NotifyObj.BitPosition      = 0;
                     NotifyObj.RegisterNumber   = (byte)e.RowIndex;
-                    NotifyObj.SenderName       = this.Name.ToString();
+                    NotifyObj.SenderName       = this.Name;
                     Notify(NotifyObj);
                 }
                 catch
@@ -810,7 +810,7 @@ namespace EVTARIX.obvoDex.EVM
                 NotifyObj.RegisterNumber = (byte)e.RowIndex;
                 try
                 {
-                    NotifyObj.SenderName = this.Name.ToString();
+                    NotifyObj.SenderName = this.Name;
                     Notify(NotifyObj);
                 }
                 catch
@@ -829,7 +829,7 @@ namespace EVTARIX.obvoDex.EVM
                 NotifyObj.RegisterNumber = (byte)e.RowIndex;
                 try
                 {
-                    NotifyObj.SenderName = this.Name.ToString();
+                    NotifyObj.SenderName = this.Name;
                     Notify(NotifyObj);
                 }
                 catch
