@@ -249,9 +249,7 @@ namespace EVTARIX.obvoDex.EVM
 
         public bool GetRegReadEnabled(byte RegAddress)
         {
-            bool temp = false;
-            if (dataGridView1.Rows[RegAddress].Cells[ColumnReadButton].Value == "R") { temp = true; }
-            return temp;
+            return dataGridView1.Rows[RegAddress].Cells[ColumnReadButton].Value == "R";
         }
 
         //
@@ -285,9 +283,7 @@ namespace EVTARIX.obvoDex.EVM
 
         public bool GetRegWriteEnabled(byte RegAddress)
         {
-            bool temp = false;
-            if (dataGridView1.Rows[RegAddress].Cells[ColumnWriteButton].Value == "W") { temp = true; }
-            return temp;
+            return dataGridView1.Rows[RegAddress].Cells[ColumnWriteButton].Value == "W";
         }
 
         //
