@@ -46,14 +46,14 @@ namespace EVTARIX.obvoDex.EVM
         //
         public void SeHeight_InRows(int NRows)
         {
-            siseIt(NRows);
+            sizeIt(NRows);
         }
 
         // Set Size in Pixels
         public void SetHeight_InPixels(int NPixels)
         {
             int NRows = (NPixels - ColHeaderHeight - 1) / RowHeight;
-            siseIt(NRows);
+            sizeIt(NRows);
         }
 
         public void setBlockName(string BlockName)
@@ -559,7 +559,7 @@ namespace EVTARIX.obvoDex.EVM
                 }
             }
 
-            siseIt(NRows);
+            sizeIt(NRows);
         }
 
         private void setWidth()        
@@ -576,7 +576,7 @@ namespace EVTARIX.obvoDex.EVM
             Size = new System.Drawing.Size(NewWidth, NewHeight);
         }
 
-        private void siseIt(int NRows)
+        private void sizeIt(int NRows)
         {
             // Total Width of Table
             int NewWidth = RegName.Width + RegAddress.Width +
