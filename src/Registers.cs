@@ -400,7 +400,7 @@ namespace EVTARIX.obvoDex.EVM
         }
         #endregion
 
-        #region Toolstrip
+        #region Names and Tooltips
         public void SetRegName(byte RegAddress, string RegName)
         {
             dataGridView1.Rows[RegAddress].Cells[ColumnRegisterName].Value = RegName;
